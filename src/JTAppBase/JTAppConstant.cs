@@ -1,0 +1,6 @@
+namespace JTAppBase
+{
+	public class JTAppConstant
+	{
+	}
+}

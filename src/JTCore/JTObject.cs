@@ -1,0 +1,6 @@
+namespace JTCore
+{
+	public class JTObject
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace JTApp
+{
+	public static class Program
+	{
+		public static void Main()
+		{
+			new MyAppCore().Run();
+		}
+	}
+}

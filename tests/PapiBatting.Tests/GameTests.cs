@@ -6,43 +6,6 @@ namespace PapiBatting.Tests
 {
 	public class GameTests : AppTests
 	{
-		private MyGameScene startGame()
-		{
-			tap(200, 120);
-			Assert.Equal(MyConstant.LEVEL_NORMAL, app_.appContext.getLevelInfo().getLevelId());
-			return Assert.IsType<MyGameScene>(app_.currentScene);
-		}
-		private Tama nextPitch(MyGameScene scene)
-		{
-			while (true)
-			{
-				for (int i = 0; i < scene.tamas.size(); i++)
-				{
-					var t = (Tama)scene.tamas.get(i);
-					if (t.isEnable() && t.m <= 2)
-					{
-						return t;
-					}
-				}
-				touch(false, 0, 0);
-			}
-		}
-		// taps so that the next pitch arrives ticks into the swing (a jump swing swings after its jump)
-		private void swingAt(MyGameScene scene, int ticks, float y)
-		{
-			var pitch = nextPitch(scene);
-			int lead = ticks + (y < 140 ? MyGameScene.SENSYU_JUMP_HT : 0);
-			while (pitch.t > lead)
-			{
-				touch(false, 60, y);
-			}
-			touch(true, 60, y);
-			for (int i = 1; i < lead; i++)
-			{
-				touch(false, 60, y);
-			}
-		}
-
 		[Theory]
 		[InlineData(2, 7)]
 		[InlineData(5, 10)]

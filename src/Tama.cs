@@ -67,8 +67,8 @@ namespace JTApp
 			var canvas = owner_.getCanvas();
 			if (m == 3)
 			{
-				var a = (float)(Math.Atan2(-vy, vx) - Math.PI / 2.0);
-				canvas.drawRotatedImage(MyResource.IMAGE_PAPI_OUCH, MyGameScene.conv_x(x), MyGameScene.conv_y(y), 0.5f, 0.5f, 0.8f, 0.8f, a);
+				var angle = (float)(Math.Atan2(-vy, vx) - Math.PI / 2.0);
+				canvas.drawRotatedImage(MyResource.IMAGE_PAPI_OUCH, MyGameScene.conv_x(x), MyGameScene.conv_y(y), 0.5f, 0.5f, 0.8f, 0.8f, angle);
 			}
 			else
 			{
@@ -81,58 +81,57 @@ namespace JTApp
 			if (m <= 2)
 			{
 				t--;
-				var f = (float)t / (float)ht;
-				var a = x;
+				var f = (float)t / ht;
+				var prevX = x;
 				x = tx + hw * f;
 				var sh = owner_.getSoundHelper();
-				if (a > 260f && x <= 260)
+				if (prevX > 260f && x <= 260)
 				{
 					sh.playSE(MyResource.SOUND_PUNYO);
 				}
 				f = (1f - (f - 1f) * (f - 1f));
 				y = ty - h * f;
-				int num = MyGameScene.rconv_t(11 + GameLogicUtil.zenkin(8, 100, owner_.getSceneCount()));
+				int msgCount = MyGameScene.rconv_t(11 + GameLogicUtil.zenkin(8, 100, owner_.getSceneCount()));
 				if (t == 0)
 				{
-					int num2 = owner_.getJs();
-					if (m == owner_.jm && num2 != 0)
+					int js = owner_.getJs();
+					if (m == owner_.jm && js != 0)
 					{
-						owner_.getAppContext().logD(new JTStringBuilder().append("js:").append(num2).jtToString());
-						int num3 = (int)Math.Abs(num2 - 5);
-						int num4 = num3;
-						switch (num4)
+						owner_.getAppContext().logD(new JTStringBuilder().append("js:").append(js).jtToString());
+						int timingError = Math.Abs(js - 5);
+						switch (timingError)
 						{
 						case 4:
 							owner_.addScore(7);
-							owner_.showMessageLabel(new JTString("Foul ball +7 pts."), num);
+							owner_.showMessageLabel(new JTString("Foul ball +7 pts."), msgCount);
 							vx = 10f;
 							vy = -10f;
 							sh.playSE(MyResource.SOUND_HIT0);
 							break;
 						case 3:
 							owner_.addScore(10);
-							owner_.showMessageLabel(new JTString("Single +10 pts."), num);
+							owner_.showMessageLabel(new JTString("Single +10 pts."), msgCount);
 							vx = 20f;
 							vy = -15f;
 							sh.playSE(MyResource.SOUND_HIT0);
 							break;
 						case 2:
 							owner_.addScore(30);
-							owner_.showMessageLabel(new JTString("Double +30 pts."), num);
+							owner_.showMessageLabel(new JTString("Double +30 pts."), msgCount);
 							vx = 30f;
 							vy = -20f;
 							sh.playSE(MyResource.SOUND_HIT1);
 							break;
 						case 1:
 							owner_.addScore(50);
-							owner_.showMessageLabel(new JTString("Triple +50 pts."), num);
+							owner_.showMessageLabel(new JTString("Triple +50 pts."), msgCount);
 							vx = 40f;
 							vy = -30f;
 							sh.playSE(MyResource.SOUND_HIT1);
 							break;
 						case 0:
 							owner_.addScore(100);
-							owner_.showMessageLabel(new JTString("Home run! +100 pts."), num);
+							owner_.showMessageLabel(new JTString("Home run! +100 pts."), msgCount);
 							vx = 50f;
 							vy = -50f;
 							sh.playSE(MyResource.SOUND_HIT0);

@@ -48,10 +48,10 @@ namespace JTApp
         public MyGameScene(JTAppContext ctx)
         : base(ctx)
 		{
-            initScoreLabel(24, (unchecked((int)0xffffffff)), (unchecked((int)0xff000000)), 2);
-			initMissLabel(24, (unchecked((int)0xffffffff)), (unchecked((int)0xff000000)), 2);
-			initHelpLabel(24, (unchecked((int)0xffffff00)), (unchecked((int)0xff000000)), 2);
-			initMessageLabel(24, (unchecked((int)0xffffff00)), (unchecked((int)0xff000000)), 2);
+            initScoreLabel(24, unchecked((int)0xffffffff), unchecked((int)0xff000000), 2);
+			initMissLabel(24, unchecked((int)0xffffffff), unchecked((int)0xff000000), 2);
+			initHelpLabel(24, unchecked((int)0xffffff00), unchecked((int)0xff000000), 2);
+			initMessageLabel(24, unchecked((int)0xffffff00), unchecked((int)0xff000000), 2);
 			initGameOverLabel(1500);
 			initScene();
 		}
@@ -73,9 +73,9 @@ namespace JTApp
 		{
 			return TICK_INTERVAL;
 		}
-		public virtual void setMiss(int left)
+		public virtual void setMiss(int miss)
 		{
-			miss_ = left;
+			miss_ = miss;
 			missLabelUpdated_ = true;
 		}
 		public virtual int getMiss()
@@ -148,7 +148,7 @@ namespace JTApp
 			}
 			if (((t / SENSYU_ANIM_T) & 1) == 0)
 			{
-				canvas.drawImage(MyResource.IMAGE_HELP_BOX, (float)10, (float)y, 0, 0);
+				canvas.drawImage(MyResource.IMAGE_HELP_BOX, 10, y, 0, 0);
 			}
 			helpLabel_.draw(160, y+70, 0, 0.5f);
 			if (t > CANVAS_HEIGHT)
@@ -182,11 +182,11 @@ namespace JTApp
 		}
 		public static float conv_x(float x)
 		{
-            return x * 480 / 240;
+            return x * CANVAS_WIDTH / 240;
 		}
 		public static float conv_y(float y)
 		{
-            return y * 320 / 240;
+            return y * CANVAS_HEIGHT / 240;
 		}
 		protected override void tickGameMain()
 		{
@@ -300,18 +300,18 @@ namespace JTApp
 	        switch (jm)
 	        {
 		        case 1:
-		        	s = JS_MAX2 * jmc / (SENSYU_ANIM_T) + 1;
+		        	s = JS_MAX2 * jmc / SENSYU_ANIM_T + 1;
 		            break;
 				case 2:
-					if ( jmc >= (SENSYU_JUMP_HT))
+					if (jmc >= SENSYU_JUMP_HT)
 					{
-						s = JS_MAX2 * (jmc - SENSYU_JUMP_HT) / (SENSYU_ANIM_T) + 1;
+						s = JS_MAX2 * (jmc - SENSYU_JUMP_HT) / SENSYU_ANIM_T + 1;
 					}
 					break;
 				default:
 		            return 0;
 	        }
-	        if (0 <= s && s <= 9)
+	        if (0 <= s && s <= JS_MAX)
 	        {
 	            return s;
 	        }
@@ -323,12 +323,12 @@ namespace JTApp
 	        switch (jm)
 	        {
 		        case 1:
-		        	s = SENSYU_ANIM_MAX * jmc / (SENSYU_ANIM_T) + 1;
+		        	s = SENSYU_ANIM_MAX * jmc / SENSYU_ANIM_T + 1;
 		            break;
 				case 2:
-					if ( jmc >= (SENSYU_JUMP_HT))
+					if (jmc >= SENSYU_JUMP_HT)
 					{
-		            	s = SENSYU_ANIM_MAX * (jmc - SENSYU_JUMP_HT) / (SENSYU_ANIM_T) + 1;
+		            	s = SENSYU_ANIM_MAX * (jmc - SENSYU_JUMP_HT) / SENSYU_ANIM_T + 1;
 					}
 					break;
 				default:

@@ -151,7 +151,7 @@ namespace JTApp
 				canvas.drawImage(MyResource.IMAGE_HELP_BOX, 10, y, 0, 0);
 			}
 			helpLabel_.draw(160, y+70, 0, 0.5f);
-			if (t > CANVAS_HEIGHT)
+			if (t > 320)
 			{
 				helpLabelType_ = 0;
 			}
@@ -263,13 +263,13 @@ namespace JTApp
 						t.init();
 						if (pha == 0 && scnt >= rconv_t(450))
 						{
-							tnxt = t.t + rconv_t(TICK_INTERVAL);
-							scnt = rconv_t(0);
+							tnxt = t.t + rconv_t(10);
+							scnt = 0;
 							pha = 1;
 						}
 						else
 						{
-                            tnxt = rconv_t(5) + GameLogicUtil.zenkin(rconv_t(25), rconv_t(1300), scnt) + GameLogicUtil.random(rconv_t(TICK_INTERVAL));
+                            tnxt = rconv_t(5) + GameLogicUtil.zenkin(rconv_t(25), rconv_t(1300), scnt) + GameLogicUtil.random(rconv_t(10));
 						}
 					}
 				}

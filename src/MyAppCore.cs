@@ -68,9 +68,8 @@ namespace JTApp
             return (currentScene is GameSceneBase);
 		}
 
-		// keep this sync with MyResource.cs
-		public override int imagesNum { get { return 11; } }
-		public override int soundsNum { get { return 8; } }
+		public override int imagesNum { get { return MyResource.IMAGES_NUM; } }
+		public override int soundsNum { get { return MyResource.SOUNDS_NUM; } }
 
 		// keep this sync with MyConstant.cs
         public override int canvasLayout { get { return MyConstant.CANVAS_LAYOUT_STATIC; } }

@@ -11,15 +11,13 @@ namespace JTApp
 
 	    protected override void setupLevelList(JTArrayList<JTLevelInfo> outLevelList)
         {
-            var l = newLevelInfo(MyConstant.LEVEL_NORMAL);
-            outLevelList.add(l);
+            outLevelList.add(newLevelInfo(MyConstant.LEVEL_NORMAL));
         }
 
 		public override void startLevel(int levelId)
 		{
             var ctx = getAppContext();
-            JTScene scene = new MyGameScene(ctx);
-            ctx.startScene(scene);
+            ctx.startScene(new MyGameScene(ctx));
         }
 	}
 }

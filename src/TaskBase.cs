@@ -26,8 +26,8 @@ namespace JTApp
 		}
 		public static void tickAll(JTArrayList<TaskBase> list)
 		{
-			int num = list.size();
-			for (int i = 0; i < num; i++ )
+			int count = list.size();
+			for (int i = 0; i < count; i++ )
 			{
 				var t = list.get(i);
 				if (t.enable_)
@@ -38,8 +38,8 @@ namespace JTApp
 		}
 		public static void renderAll(JTArrayList<TaskBase> list)
 		{
-			int num = list.size();
-			for (int i = 0; i < num; i++ )
+			int count = list.size();
+			for (int i = 0; i < count; i++ )
 			{
 				var t = list.get(i);
 				if (t.enable_)
@@ -50,8 +50,8 @@ namespace JTApp
 		}
 		public static TaskBase getIdleTask(JTArrayList<TaskBase> list)
 		{
-			int num = list.size();
-			for (int i = 0; i < num; i++ )
+			int count = list.size();
+			for (int i = 0; i < count; i++ )
 			{
 				var t = list.get(i);
 				if (!t.enable_)
